@@ -1,0 +1,3 @@
+-- Stand-in schema of the student database fs10_hallgatoi.mdb (SQLite in place of Jet): the tables and columns that the updater writes.
+CREATE TABLE intezmenyek (Azonosito INTEGER PRIMARY KEY, Azonosito_OM TEXT, Tipus TEXT, Szint TEXT, Rovid_nev TEXT, Rnint TEXT, Rnkar TEXT, Fennt1 TEXT, Fennt2 TEXT, Fennt3 TEXT, Tudter TEXT, Megye TEXT, Nev TEXT, Vezeto TEXT, Irsz TEXT, Szekhely TEXT, Kozterulet TEXT, Hazszam TEXT, Telefon_01 TEXT, Telefon_02 TEXT, Telefon_03 TEXT, Fax TEXT, UtolagFelvett BOOLEAN, OM_fin INTEGER);
+CREATE TABLE szakok (Sorszam INTEGER PRIMARY KEY, SzakHiv INTEGER, KepzesSzint TEXT, Szak TEXT, TanarSzak TEXT, KepzesIdoOECD INTEGER, VegzHiv INTEGER, Vegzettseg TEXT);
