@@ -525,11 +525,11 @@ namespace fs10_Bovito
 					db.FuttatStrSql(SQLParancs);
 
 					// Verziószám
-					SQLParancs= "UPDATE parameterek SET ver_wtb='10.0.5'";
+					SQLParancs= "UPDATE parameterek SET ver_wtb='" + Verzio + "'";
 					db.FuttatStrSql(SQLParancs);
 
 					// Mentés fájl verziószám
-					SQLParancs= "UPDATE mentve SET ver_wtb='10.0.5'";
+					SQLParancs= "UPDATE mentve SET ver_wtb='" + Verzio + "'";
 					db.FuttatStrSql(SQLParancs);
 
 					// Hallgatói adatok ellenőrzésben lévő kötelezővé tételek
