@@ -47,7 +47,7 @@ namespace fs10_Bovito
 
 				// Any answer other than Yes, including closing the dialog, cancels before anything
 				// is built or written.
-				if(Msg.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
+				if(Msg.ShowDialog() != DialogResult.Yes)
 				{
 					Msg= new MsgBox(false, "FIR-STAT 2010 " + _Verzio[2] + ". frissítő " , "Az adatbázis frissítés meg lett szakítva.");
 					Msg.ShowDialog();
@@ -68,7 +68,7 @@ namespace fs10_Bovito
 
 				DB db= null;
 				DBHallg dbHallg= null;
-				System.Data.DataTable dt;
+				DataTable dt;
 				IntezmenyLista intezmenyek= new IntezmenyLista();
 				string SQLParancs;
 
